@@ -16,13 +16,13 @@ namespace Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V0
             OrderFormats orderFormat, RefundStatuses status, DateTime? refundedAt, Money totalAmount,
             Money taxAmount, List<MoneyWithTaxRate> amountPerTax, Money subtotalInclTax, Money subtotalExclTax,
             Money subTotalDiscountInclTax, Money subTotalDiscountExclTax, Money feeAmountInclTax,
-            Money feeAmountExclTax, DiscountInfo discount, DiscountValue discountValue,
-            SalesLocationInfo salesLocationInfo, IdName outlet, OrderCreatedFromTypes fromType,
+            Money feeAmountExclTax, DiscountModel discount, DiscountValueModel discountValue,
+            SalesLocationInfoModel salesLocationInfo, IdName outlet, OrderCreatedFromTypes fromType,
             DateTime fromTypeCreated,
             Guid? createdCheckTenantUserId, Guid? closedCheckTenantUserId, Guid? createdCheckClientId,
             Guid? closedCheckClientId, DateTime? ticketedAt, DateTime soldAt, List<PaymentModel> payments,
             List<OrderItemModel> items, List<FeeModel> fees, IncrementalNumbersModel incrementalNumbers,
-            ServiceTime serviceTime, CompanyModel company, Money totalAmountPlusTip,
+            ServiceTimeModel serviceTime, CompanyModel company, Money totalAmountPlusTip,
             int? guestCount, Money refundedAmount,
             Dictionary<Guid, Shared.ValueObjects.Sales.Orders.OrderRefundValues> refundValues,
             Guid? voucherBasisId,
@@ -141,13 +141,13 @@ namespace Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V0
         public Money FeeAmountExclTax { get; private set; }
 
         [ProtoMember(16)]
-        public DiscountInfo Discount { get; private set; }
+        public DiscountModel Discount { get; private set; }
 
         [ProtoMember(17)]
-        public DiscountValue DiscountValue { get; private set; }
+        public DiscountValueModel DiscountValue { get; private set; }
 
         [ProtoMember(18)]
-        public SalesLocationInfo SalesLocationInfo { get; private set; }
+        public SalesLocationInfoModel SalesLocationInfo { get; private set; }
         
         [ProtoMember(19)]
         public IdName Outlet { get; private set; }
@@ -195,7 +195,7 @@ namespace Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V0
         public IncrementalNumbersModel IncrementalNumbers { get; private set; }
 
         [ProtoMember(32)]
-        public ServiceTime ServiceTime { get; private set; }
+        public ServiceTimeModel ServiceTime { get; private set; }
 
         [ProtoMember(33)]
         public CompanyModel Company { get; private set; }

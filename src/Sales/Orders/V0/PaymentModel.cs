@@ -1,5 +1,4 @@
 using Weltetor.Wildcat.Shared.Enums;
-using Weltetor.Wildcat.Shared.Models.Sales;
 using Weltetor.Wildcat.Shared.Models.Sales.Orders;
 using Weltetor.Wildcat.Shared.ValueObjects;
 using ProtoBuf;

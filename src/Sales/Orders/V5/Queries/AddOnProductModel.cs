@@ -24,7 +24,7 @@ public class AddOnProductModel
         Money priceInclTax, Money priceExclTax, Money totalPriceInclTax, Money totalPriceExclTax,
         Money totalMaterialCostExclTax, Money discountAmountInclTax, Money discountAmountExclTax,
         Money totalDiscountAmountInclTax, Money totalDiscountAmountExclTax, Money productPricePerQuantityInclTax,
-        PricePerUnit productMaterialCostExclTax, List<TaxModel> taxes, DiscountInfo? discountInfo, DiscountValue? discount, RefundStatuses? status)
+        PricePerUnit productMaterialCostExclTax, List<TaxModel> taxes, DiscountModel? discountInfo, DiscountValueModel? discount, RefundStatuses? status)
     {
         Id = id;
         Product = product;
@@ -96,8 +96,8 @@ public class AddOnProductModel
     /// Repeated field: an empty list and an absent list look the same on the wire.
     /// </summary>
     [ProtoMember(24)] public List<TaxModel> Taxes { get; private set; }
-    [ProtoMember(25)] public DiscountInfo? DiscountInfo { get; private set; }
-    [ProtoMember(26)] public DiscountValue? Discount { get; private set; }
+    [ProtoMember(25)] public DiscountModel? DiscountInfo { get; private set; }
+    [ProtoMember(26)] public DiscountValueModel? Discount { get; private set; }
     /// <summary>
     /// Nullable, so an add-on with no refund state can be told apart from any defined status.
     /// </summary>

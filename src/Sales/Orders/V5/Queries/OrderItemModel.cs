@@ -21,7 +21,7 @@ public class OrderItemModel
         Money totalPriceExclTax,
         Money discountAmountInclTax, Money discountAmountExclTax, Money totalDiscountAmountInclTax, Money totalDiscountAmountExclTax,
         List<TaxModel> taxes, List<ModificationModel> modifications, List<AddOnProductModel> addOnProducts,
-        List<OrderItemRefundModel> refunds, DiscountInfo? discountInfo, DiscountValue? discount, Money? refundedAmountInclTax,
+        List<OrderItemRefundModel> refunds, DiscountModel? discountInfo, DiscountValueModel? discount, Money? refundedAmountInclTax,
         Money? refundedAmountExclTax, Guid? usedAccountId, RefundStatuses? status, Money? modificationPriceInclTax, Money? modificationPriceExclTax,
         List<OrderItemModel> items)
     {
@@ -94,8 +94,8 @@ public class OrderItemModel
     [ProtoMember(19)] public List<ModificationModel> Modifications { get; private set; }
     [ProtoMember(20)] public List<AddOnProductModel> AddOnProducts { get; private set; }
     [ProtoMember(21)] public List<OrderItemRefundModel> Refunds { get; private set; }
-    [ProtoMember(22)] public DiscountInfo? DiscountInfo { get; private set; }
-    [ProtoMember(23)] public DiscountValue? Discount { get; private set; }
+    [ProtoMember(22)] public DiscountModel? DiscountInfo { get; private set; }
+    [ProtoMember(23)] public DiscountValueModel? Discount { get; private set; }
     /// <summary>
     /// The constructor accepts Money? for RefundedAmountInclTax, but this property is non-nullable.
     /// A null argument therefore only works if Money is a reference type.

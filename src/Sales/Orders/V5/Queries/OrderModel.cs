@@ -1,8 +1,6 @@
 using Weltetor.Wildcat.Shared.Enums;
 using Weltetor.Wildcat.Shared.Models.Sales.Orders;
-using Weltetor.Wildcat.Shared.Serialization;
 using Weltetor.Wildcat.Shared.ValueObjects;
-using Weltetor.Wildcat.Shared.ValueObjects.Mews;
 using Weltetor.Wildcat.Shared.ValueObjects.Sales.Orders;
 using ProtoBuf;
 
@@ -38,8 +36,8 @@ public class OrderModel
         Money subtotalDiscountExclTax,
         Money feeAmountInclTax,
         Money feeAmountExclTax,
-        DiscountInfo? discount,
-        DiscountValue? discountValue,
+        DiscountModel? discount,
+        DiscountValueModel? discountValue,
         SalesLocationInfoModel salesLocation,
         Guid saleSourceId,
         OrderCreatedFromTypes fromType,
@@ -199,9 +197,9 @@ public class OrderModel
     /// empty discount.
     /// </summary>
     [ProtoMember(19)]    
-    public DiscountInfo? Discount { get; private set;}
+    public DiscountModel? Discount { get; private set;}
     [ProtoMember(20)]    
-    public DiscountValue? DiscountValue { get; private set;}
+    public DiscountValueModel? DiscountValue { get; private set;}
     [ProtoMember(21)]    
     public SalesLocationInfoModel SalesLocation { get; private set;}
     [ProtoMember(22)]    

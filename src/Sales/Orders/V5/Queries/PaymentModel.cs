@@ -1,10 +1,6 @@
 using Weltetor.Wildcat.Shared.Enums;
-using Weltetor.Wildcat.Shared.Models.Sales;
-using Weltetor.Wildcat.Shared.Common.Sales.Orders;
 using Weltetor.Wildcat.Shared.Models.Sales.Orders;
-using Weltetor.Wildcat.Shared.Serialization;
 using Weltetor.Wildcat.Shared.ValueObjects;
-using Weltetor.Wildcat.Shared.ValueObjects.Mews;
 using ProtoBuf;
 
 namespace Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V5.Queries;

@@ -1,6 +1,5 @@
 using Weltetor.Wildcat.Shared.Enums;
 using ProtoBuf;
-using Weltetor.Wildcat.Shared.Common.Sales.Orders;
 using Weltetor.Wildcat.Shared.ValueObjects;
 
 namespace Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V5.Queries;

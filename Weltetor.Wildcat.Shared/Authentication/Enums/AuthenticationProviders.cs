@@ -1,0 +1,5 @@
+namespace Weltetor.Wildcat.Shared.Authentication.Enums;
+
+public enum AuthenticationProviders
+{
+}

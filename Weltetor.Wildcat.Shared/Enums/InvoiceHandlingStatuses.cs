@@ -1,0 +1,5 @@
+namespace Weltetor.Wildcat.Shared.Enums;
+
+public enum InvoiceHandlingStatuses
+{
+}

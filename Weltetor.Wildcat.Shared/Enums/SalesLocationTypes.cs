@@ -1,0 +1,8 @@
+namespace Weltetor.Wildcat.Shared.Enums;
+
+public enum SalesLocationTypes
+{
+    Table,
+    Pos,
+    Express
+}
