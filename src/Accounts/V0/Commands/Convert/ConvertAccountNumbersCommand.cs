@@ -25,5 +25,5 @@ public class ConvertAccountNumbersCommand
         AccountNumbers = accountNumbers ?? new List<string>();
     }
 
-    private ConvertAccountNumbersCommand() { }
+    private ConvertAccountNumbersCommand() { AccountNumbers = new List<string>(); }
 }

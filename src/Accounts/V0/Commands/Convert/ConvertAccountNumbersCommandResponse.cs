@@ -24,5 +24,5 @@ public class ConvertAccountNumbersCommandResponse
         AccountMappings = accountMappings ?? new Dictionary<string, Guid>();
     }
 
-    private ConvertAccountNumbersCommandResponse() { }
+    private ConvertAccountNumbersCommandResponse() { AccountMappings = new Dictionary<string, Guid>(); }
 }
