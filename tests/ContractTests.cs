@@ -6,7 +6,6 @@ using Weltetor.Wildcat.Core.Communication.Common.V1.Accounts.V0.Commands.Convert
 using Weltetor.Wildcat.Core.Communication.Common.V1.AdyenIntegrations;
 using Weltetor.Wildcat.Core.Communication.Common.V1.AdyenIntegrations.V0.Queries.CardDetail;
 using Weltetor.Wildcat.Core.Communication.Common.V1.Companies;
-using Weltetor.Wildcat.Core.Communication.Common.V1.Companies.V0;
 using Weltetor.Wildcat.Core.Communication.Common.V1.Companies.V0.Commands;
 using Weltetor.Wildcat.Core.Communication.Common.V1.Companies.V0.Commands.Create;
 using Weltetor.Wildcat.Core.Communication.Common.V1.Images.V0;
