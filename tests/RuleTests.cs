@@ -81,6 +81,16 @@ public class RuleTests
         Assert.Empty(accounting.Fees);
     }
 
+    [Fact]
+    public void Company_info_keeps_its_contact_person_across_the_wire()
+    {
+        var address = new Sales.GeneralAddressModel("Main St 1", "Floor 2", "8000", "Aarhus");
+        Assert.Equal("Grace", Serializer.DeepClone(new Sales.CompanyInfoModel(Guid.NewGuid(), "Acme", "DK1", address, "Grace",
+            "invoice@acme.test", Guid.NewGuid(), "Ada")).ContactPersonName);
+        Assert.Equal("Grace", Serializer.DeepClone(new V0.CompanyInfoModel(Guid.NewGuid(), "Acme", "DK1", address, "Grace",
+            "invoice@acme.test", Guid.NewGuid(), "Ada")).ContactPersonName);
+    }
+
     // An empty payload: every collection was empty or null when it was sent.
     private static T Received<T>() => Serializer.Deserialize<T>(ReadOnlyMemory<byte>.Empty);
 }

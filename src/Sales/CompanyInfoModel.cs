@@ -13,6 +13,7 @@ public class CompanyInfoModel
         CompanyName = companyName;
         CompanyBusinessNumber = companyBusinessNumber;
         Address = address;
+        ContactPersonName = contactPersonName;
         InvoiceEmail = invoiceEmail;
         MemberId = memberId;
         MemberName = memberName;
@@ -41,4 +42,5 @@ public class CompanyInfoModel
     /// </summary>
     [ProtoMember(6)] public Guid? MemberId { get; private set; }
     [ProtoMember(7)] public string MemberName { get; private set; }
+    [ProtoMember(8)] public string ContactPersonName { get; set; }
 }

@@ -22,6 +22,7 @@ namespace Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V0
             CompanyName = companyName;
             CompanyBusinessNumber = companyBusinessNumber;
             Address = address;
+            ContactPersonName = contactPersonName;
             InvoiceEmail = invoiceEmail;
             MemberId = memberId;
             MemberName = memberName;
@@ -59,6 +60,9 @@ namespace Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V0
         
         [ProtoMember(7)]
         public string MemberName { get; private set; }
+
+        [ProtoMember(8)]
+        public string ContactPersonName { get; set; }
     }
 
     [ProtoContract]
