@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Weltetor.Wildcat.Core.Communication.Common.V1.Sales;
-using Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V0;
 using Weltetor.Wildcat.Shared.Enums;
 using Weltetor.Wildcat.Shared.ValueObjects;
 using CompanyModel = Weltetor.Wildcat.Core.Communication.Common.V1.Companies.V0.CompanyModel;

@@ -1,4 +1,3 @@
-using Weltetor.Wildcat.Core.Communication.Common.V1.Sales.Orders.V0;
 using Weltetor.Wildcat.Shared.ValueObjects;
 using ProtoBuf;
 
